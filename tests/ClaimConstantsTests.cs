@@ -8,6 +8,9 @@ using Xunit;
 
 namespace VALNEVIK.Huxley.IdentityModel.Tests
 {
+    /// <summary>
+    /// Tests of the token request parameters that ClaimConstants adds to a binding or a collection.
+    /// </summary>
     public class ClaimConstantsTests
     {
         [Fact]
