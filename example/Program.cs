@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.Xml;
-using VALNEVIK.Huxley.IdentityModel;
 
 namespace VALNEVIK.Huxley.IdentityModel.Example
 {

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.ServiceModel;
 using System.Xml;
-using VALNEVIK.Huxley.IdentityModel;
 using Xunit;
 
 namespace VALNEVIK.Huxley.IdentityModel.Tests
@@ -13,6 +12,9 @@ namespace VALNEVIK.Huxley.IdentityModel.Tests
     /// </summary>
     public class ClaimConstantsTests
     {
+        /// <summary>
+        /// The binding's token request parameters get the five cft elements in order, the licence XML as text.
+        /// </summary>
         [Fact]
         public void BindingGetsTheFiveParametersInOrder()
         {
@@ -34,6 +36,9 @@ namespace VALNEVIK.Huxley.IdentityModel.Tests
             Assert.Equal(XmlNodeType.Text, elements[4].FirstChild.NodeType);
         }
 
+        /// <summary>
+        /// An existing collection keeps its items, each call appends five more, and a null value gives an empty element.
+        /// </summary>
         [Fact]
         public void CollectionKeepsItsItemsAndAppendsOnEachCall()
         {
@@ -51,6 +56,9 @@ namespace VALNEVIK.Huxley.IdentityModel.Tests
             Assert.Equal(string.Empty, collection[4].InnerXml);
         }
 
+        /// <summary>
+        /// A null binding or collection throws ArgumentNullException.
+        /// </summary>
         [Fact]
         public void NullTargetsThrow()
         {
