@@ -72,8 +72,8 @@ namespace VALNEVIK.Huxley.IdentityModel
 
         /// <summary>
         /// One document is shared by every call, so all request elements are owned by it;
-        /// XmlDocument is not guaranteed thread-safe, so concurrent calls share this instance
-        /// without any locking here.
+        /// XmlDocument is not guaranteed thread-safe, so concurrent calls lock this instance
+        /// while they create their elements.
         /// </summary>
         private static readonly XmlDocument xmlDoc = new XmlDocument();
 
@@ -110,14 +110,17 @@ namespace VALNEVIK.Huxley.IdentityModel
 
         private static XmlElement MakeTokenRequestParameter(string elementName, string value)
         {
-            // Elements are qualified with the "cft" prefix and the company file token namespace,
-            // so the STS matches parameters by namespace plus local name; changing either constant
-            // breaks requests against an unchanged service.
-            XmlElement elem = xmlDoc.CreateElement(CompanyFileTokenPrefix, elementName, CompanyFileTokenNamespace);
-            // InnerText escapes markup, so the licence XML travels as text content rather than
-            // child elements; a null value yields an empty element, not an exception.
-            elem.InnerText = value;
-            return elem;
+            lock (xmlDoc)
+            {
+                // Elements are qualified with the "cft" prefix and the company file token namespace,
+                // so the STS matches parameters by namespace plus local name; changing either constant
+                // breaks requests against an unchanged service.
+                XmlElement elem = xmlDoc.CreateElement(CompanyFileTokenPrefix, elementName, CompanyFileTokenNamespace);
+                // InnerText escapes markup, so the licence XML travels as text content rather than
+                // child elements; a null value yields an empty element, not an exception.
+                elem.InnerText = value;
+                return elem;
+            }
         }
     }
 }
